@@ -1,0 +1,13 @@
+namespace BRITEREX.Menu.Manage.StrategyTag
+{
+    public interface IOTCTradingEntryPresenter
+    {
+
+        void QueryOTCTrade(OTCTradeQueryEntity queryInfo);
+
+        void AddOTCTrade(OTCTradeEntryEntity addEntity);
+
+        void DeleteOTCTrade(OTCTradeEntryEntity deleteEntity);
+
+    }
+}

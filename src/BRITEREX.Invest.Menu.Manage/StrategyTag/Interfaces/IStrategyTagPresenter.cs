@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace BRITEREX.Menu.Manage.StrategyTag
+{
+    public interface IStrategyTagPresenter
+    {
+        void QueryStrategyTag(StrategyTagQueryEntity queryInfo);
+        void ModifyStrategy(List<StrategyTagEntity> entity);
+    }
+}
