@@ -38,6 +38,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
             this.lblBeginDate = new BRITEREX.BaseControlWF.OLabelDateTimePicker();
             this.oPanel2 = new BRITEREX.BaseControlWF.OPanel();
             this.ockShow = new BRITEREX.BaseControlWF.OCheckBox();
+            this.btnFieldSelect = new BRITEREX.BaseControlWF.OFlatButton();
             this.oPanel3 = new BRITEREX.BaseControlWF.OPanel();
             this.oSeparateLabel2 = new BRITEREX.BaseControlWF.OSeparateLabel();
             this.btnSelectAll = new BRITEREX.BaseControlWF.OFlatButton();
@@ -226,6 +227,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
             // 
             this.oPanel2.BackColorStyle = BRITEREX.BaseControlWF.PnlBackColorEnum.Content;
             this.oPanel2.Controls.Add(this.ockShow);
+            this.oPanel2.Controls.Add(this.btnFieldSelect);
             this.oPanel2.Controls.Add(this.oPanel3);
             this.oPanel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.oPanel2.Location = new System.Drawing.Point(0, 444);
@@ -245,6 +247,14 @@ namespace BRITEREX.Menu.Manage.StrategyTag
             this.ockShow.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.ockShow.UseVisualStyleBackColor = false;
             this.ockShow.CheckedChanged += new System.EventHandler(this.ockShow_CheckedChanged);
+            this.btnFieldSelect.ButtonStyleEx = BRITEREX.BaseControlWF.FlatButtonStyleEx.Text;
+            this.btnFieldSelect.Font = new System.Drawing.Font("Arial", 10F);
+            this.btnFieldSelect.Location = new System.Drawing.Point(250, 5);
+            this.btnFieldSelect.Name = "btnFieldSelect";
+            this.btnFieldSelect.Size = new System.Drawing.Size(75, 28);
+            this.btnFieldSelect.TabIndex = 14;
+            this.btnFieldSelect.Text = "字段选择";
+            this.btnFieldSelect.Click += new System.EventHandler(this.btnFieldSelect_Click);
             // 
             // oPanel3
             // 
@@ -371,6 +381,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
         private BRITEREX.BaseControlWF.OLabelMultiComboBox cmbFund;
         private BRITEREX.BaseControlWF.OLabelMultiComboBox cmbAsset;
         private BRITEREX.BaseControlWF.OCheckBox ockShow;
+        private BRITEREX.BaseControlWF.OFlatButton btnFieldSelect;
         private BRITEREX.BizControlWF.GridControls.OGridControl gcView;
         private BRITEREX.BizControlWF.GridControls.OGridView gvView;
         private BRITEREX.BaseControlWF.OPanel oPanel3;

@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Columns;
 using System.Data;
 using DevExpress.XtraGrid.Views.Layout;
 using BRITEREX.MixCommon;
+using BRITEREX.Service.OP;
 
 namespace BRITEREX.Menu.Manage.StrategyTag
 {
@@ -73,6 +74,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
 
             //初始化
             Init();
+            SetColumnVisble();
 
             //提前初始化市场信息
             OutFutureMarketsCache.Instance.AsyncInit();
