@@ -303,15 +303,14 @@ namespace BRITEREX.BaseControlWF
     }
 
     /// <summary>
-    /// Caption plus a box whose drop-down (the ▼ button or a click on the box) lists DataSource's items, shown by
+    /// Caption plus a box whose drop-down window (the ▼ button or a click on the box) lists DataSource's items, shown by
     /// VisibleColumnNames, with tick boxes. Value is the ticked items' KeyName values joined by "," ("" when none);
     /// setting Value ticks those keys. ValueChanged fires on every change. CheckedList is the list the user ticks.
     /// </summary>
     public class OLabelMultiComboBox : OLabelControlBase
     {
         private readonly TextBox _box;
-        private readonly ToolStripDropDown _dropDown;
-        private readonly ToolStripControlHost _host;
+        private readonly Form _dropDown;
         private readonly List<object> _items = new List<object>();
         private readonly List<bool> _ticked = new List<bool>();
         private object _dataSource;
@@ -322,15 +321,16 @@ namespace BRITEREX.BaseControlWF
         private OLabelMultiComboBox(TextBox box, Button button) : base(box, button)
         {
             _box = box;
-            CheckedList = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None };
+            CheckedList = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.FixedSingle };
             CheckedList.ItemCheck += (s, e) =>
             {
                 _ticked[e.Index] = e.NewValue == CheckState.Checked;
                 if (!_loading) OnValueChanged();
             };
-            _host = new ToolStripControlHost(CheckedList) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
-            _dropDown = new ToolStripDropDown { Padding = Padding.Empty };
-            _dropDown.Items.Add(_host);
+            CheckedList.Dock = DockStyle.Fill;
+            _dropDown = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual };
+            _dropDown.Controls.Add(CheckedList);
+            _dropDown.Deactivate += (s, e) => _dropDown.Hide();
             box.Click += (s, e) => ShowDropDown();
             button.Click += (s, e) => ShowDropDown();
         }
@@ -415,9 +415,16 @@ namespace BRITEREX.BaseControlWF
 
         private void ShowDropDown()
         {
-            int height = Math.Min(240, Math.Max(1, CheckedList.Items.Count) * CheckedList.ItemHeight + 6);
-            _host.Size = new Size(_box.Width + RightWidth, height);
-            _dropDown.Show(_box, new Point(0, _box.Height));
+            var size = new Size(_box.Width + RightWidth, Math.Min(240, Math.Max(1, CheckedList.Items.Count) * (Font.Height + 4) + 6));
+            _dropDown.Bounds = new Rectangle(_box.PointToScreen(new Point(0, _box.Height)), size);
+            _dropDown.Font = Font;
+            _dropDown.Show(FindForm());
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) _dropDown.Dispose();
+            base.Dispose(disposing);
         }
     }
 

@@ -37,7 +37,7 @@ namespace DevExpress.XtraGrid
     /// </summary>
     public class GridControl : UserControl, ISupportInitialize
     {
-        private readonly BindingSource _binding = new BindingSource();
+        private BindingSource _binding = new BindingSource();
         private readonly Label _loadingMark;
         private object _dataSource;
         private Type _itemType;
@@ -56,7 +56,6 @@ namespace DevExpress.XtraGrid
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 MultiSelect = true,
                 BackgroundColor = SystemColors.Window,
-                DataSource = _binding,
             };
             // A click on a tick box toggles it (Mono: before CellContentClick); write it into the item at once.
             InnerGrid.CellContentClick += (s, e) =>
@@ -89,8 +88,8 @@ namespace DevExpress.XtraGrid
         /// <summary>The columns made for the bound item type.</summary>
         internal GridColumnCollection Columns { get; } = new GridColumnCollection();
 
-        /// <summary>True while the loading mark shows.</summary>
-        public bool IsLoadingPanelVisible => _loadingMark.Visible;
+        /// <summary>True between ShowLoadingPanel and HideLoadingPanel.</summary>
+        public bool IsLoadingPanelVisible { get; private set; }
 
         public object DataSource
         {
@@ -104,7 +103,9 @@ namespace DevExpress.XtraGrid
                     _itemType = itemType;
                     MakeColumns();
                 }
-                _binding.DataSource = value;
+                // A new binding each time: Mono's grid reads the cells of a new list only through a new data source.
+                _binding = new BindingSource { DataSource = value };
+                InnerGrid.DataSource = _binding;
             }
         }
 
@@ -157,6 +158,7 @@ namespace DevExpress.XtraGrid
                 _loadingMark.BringToFront();
             }
             _loadingMark.Visible = show;
+            IsLoadingPanelVisible = show;
         }
 
         private void MakeColumns()

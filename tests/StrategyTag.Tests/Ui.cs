@@ -22,7 +22,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
         private static readonly HashSet<Form> _answered = new HashSet<Form>();
         private static string _unexpected;
 
-        public static string DataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.xml");
+        public static string DataFile = Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "data.xml");
 
         /// <summary>Registers fresh stand-ins (data file edited by <paramref name="edit"/>) and runs the body on the UI thread.</summary>
         public static void Run(Action body, Func<string, string> edit = null)
@@ -91,7 +91,12 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
                 form.DialogResult = DialogResult.Cancel;
                 return;
             }
-            _answers.Dequeue()(form);
+            Action<Form> answer = _answers.Dequeue();
+            form.BeginInvoke(new Action(() =>
+            {
+                try { answer(form); }
+                catch (Exception ex) { _unexpected = "answer failed: " + ex; form.Close(); }
+            }));
         }
 
         /// <summary>The next modal window that opens is handed to <paramref name="answer"/>.</summary>

@@ -63,7 +63,6 @@ namespace BRITEREX.Menu.Manage.StrategyTag
         private void btnOK_Click(object sender, EventArgs e)
         {
             var fieldList = StrategyTagField.StrategyTagFieldSeletConfigList;
-            bool hasVisible = false;
             foreach (var item in fieldList)
             {
                 OCheckBox checkBox;
@@ -71,14 +70,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                 {
                     item.IsVisible = checkBox.Checked;
                 }
-                hasVisible = hasVisible || item.IsVisible;
             }
-            if (!hasVisible)
-            {
-                OMsgBoxUtility.ShowTips(this, "请至少选择一个显示字段！");
-                return;
-            }
-
             StrategyTagFieldSeletConfig.SaveFieldList(fieldList);
             this.StrategyTagFieldList = fieldList;
             this.DialogResult = DialogResult.OK;
