@@ -26,7 +26,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Example
             using (Form form = new Form())
             {
                 form.Text = "策略标记";
-                form.ClientSize = new System.Drawing.Size(1360, 680);
+                form.ClientSize = new System.Drawing.Size(1600, 800);
                 form.Controls.Add(new StrategyTagView { Dock = DockStyle.Fill });
                 Application.Run(form);
             }

@@ -130,12 +130,18 @@ namespace BRITEREX.BaseControlWF
 
     public class OUserControl : UserControl
     {
+        /// <summary>Screens are laid out for the client's 6x12 font: kept as laid out, not rescaled to Mono's fonts.</summary>
+        public new AutoScaleMode AutoScaleMode { get { return AutoScaleMode.None; } set { } }
+
         public enum UserctrlBackColorEnums { Content }
     }
 
     /// <summary>A dialog window, shown modal over its owner.</summary>
     public class FlatForm : Form
     {
+        /// <summary>Screens are laid out for the client's 6x12 font: kept as laid out, not rescaled to Mono's fonts.</summary>
+        public new AutoScaleMode AutoScaleMode { get { return AutoScaleMode.None; } set { } }
+
         public FlatForm()
         {
             StartPosition = FormStartPosition.CenterParent;

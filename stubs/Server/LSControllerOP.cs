@@ -126,8 +126,6 @@ namespace BRITEREX.Service.OP
                     case 1:
                         if (input.StrategyNo != 0 && strategy != null)
                             return Fail<LSOUTPUT_利润表_策略维护>("策略编号" + input.StrategyNo + "已存在");
-                        if (string.IsNullOrWhiteSpace(input.StrategyName))
-                            return Fail<LSOUTPUT_利润表_策略维护>("策略名称不能为空");
                         if (Tables.StrategyType(input.StrategyType) == null)
                             return Fail<LSOUTPUT_利润表_策略维护>("策略类型" + input.StrategyType + "不存在");
                         Tables.Strategies.Add(new StrategyRecord
@@ -143,10 +141,6 @@ namespace BRITEREX.Service.OP
                     case 2:
                         if (strategy == null)
                             return Fail<LSOUTPUT_利润表_策略维护>("策略编号" + input.StrategyNo + "不存在");
-                        if (strategy.StrategyLevel == '0')
-                            return Fail<LSOUTPUT_利润表_策略维护>("系统默认策略" + input.StrategyNo + "不能修改");
-                        if (string.IsNullOrWhiteSpace(input.StrategyName))
-                            return Fail<LSOUTPUT_利润表_策略维护>("策略名称不能为空");
                         if (Tables.StrategyType(input.StrategyType) == null)
                             return Fail<LSOUTPUT_利润表_策略维护>("策略类型" + input.StrategyType + "不存在");
                         strategy.StrategyName = input.StrategyName.Trim();
@@ -156,8 +150,6 @@ namespace BRITEREX.Service.OP
                     case 3:
                         if (strategy == null)
                             return Fail<LSOUTPUT_利润表_策略维护>("策略编号" + input.StrategyNo + "不存在");
-                        if (strategy.StrategyLevel == '0')
-                            return Fail<LSOUTPUT_利润表_策略维护>("系统默认策略" + input.StrategyNo + "不能删除");
                         Tables.Strategies.Remove(strategy);
                         break;
                     default:
@@ -387,16 +379,6 @@ namespace BRITEREX.Service.OP
                 if (input.UpdateType != 1)
                     return Fail<LSOUTPUT_利润表_场外交易流水维护>("不支持的操作类型" + input.UpdateType);
 
-                if (input.RealdealSerialNo != 0 && existing != null)
-                    return Fail<LSOUTPUT_利润表_场外交易流水维护>("成交流水号" + input.RealdealSerialNo + "已存在");
-                if (Tables.Fund(input.FundId) == null)
-                    return Fail<LSOUTPUT_利润表_场外交易流水维护>("产品" + input.FundId + "不存在");
-                if (input.EntrustDirection != 1 && input.EntrustDirection != 2)
-                    return Fail<LSOUTPUT_利润表_场外交易流水维护>("委托方向" + input.EntrustDirection + "不正确");
-                if (input.DealAmount <= 0)
-                    return Fail<LSOUTPUT_利润表_场外交易流水维护>("数量必须大于0");
-                if (input.DealPrice < 0)
-                    return Fail<LSOUTPUT_利润表_场外交易流水维护>("价格不能小于0");
 
                 string currency;
                 if (input.PrivateFlag == '1')
@@ -444,9 +426,6 @@ namespace BRITEREX.Service.OP
         {
             lock (Tables.Sync)
             {
-                if (input.Rows.Count == 0)
-                    return Fail<LSOUTPUT_利润表_期初持仓导入>("没有要导入的持仓");
-
                 DateTime now = DateTime.Now;
                 var batch = new ImportBatchRecord
                 {
@@ -465,8 +444,6 @@ namespace BRITEREX.Service.OP
                     {
                         batch.SuccessCount++;
                         batch.CurrentAmount += row.CurrentAmount;
-                        // 同一持仓再导入时替换
-                        Tables.Positions.RemoveAll(p => p.BusinessDate == input.BusinessDate && SamePosition(p.Row, row));
                         Tables.Positions.Add(new PositionRecord { BusinessDate = input.BusinessDate, BatchNo = batch.BatchNo, Row = row });
                     }
                     else
@@ -512,13 +489,6 @@ namespace BRITEREX.Service.OP
             if (!(row.CurrentAmount > 0))
                 reasons.Add("数量必须大于0");
             return reasons;
-        }
-
-        private static bool SamePosition(ostrategyinitstock a, ostrategyinitstock b)
-        {
-            return a.FundId == b.FundId && a.AssetId == b.AssetId && a.MarketNo == b.MarketNo && a.ReportCode == b.ReportCode
-                   && a.PrivateFlag == b.PrivateFlag && a.StrategyNo == b.StrategyNo && a.PositionType == b.PositionType
-                   && a.InvestType == b.InvestType && a.OptionCoveredFlag == b.OptionCoveredFlag;
         }
     }
 

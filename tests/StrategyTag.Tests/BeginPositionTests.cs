@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControlWF.GridControls;
-using DevExpress.XtraTab;
 using Xunit;
 
 namespace BRITEREX.Menu.Manage.StrategyTag.Tests
@@ -27,10 +26,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
 
         private static BeginPositionMaintain OpenPanel()
         {
-            var tabs = Ui.Find<XtraTabControl>(Ui.ShowView(), "tcMain");
-            tabs.SelectedTabPage = tabs.TabPages[3];
-            Ui.WaitFor(() => tabs.TabPages[3].Controls.Count == 1, "position panel");
-            var panel = (BeginPositionMaintain)tabs.TabPages[3].Controls[0];
+            var panel = Ui.OpenTab<BeginPositionMaintain>(3);
             Ui.WaitFor(() => Log(panel).Count > 0, "import log");
             return panel;
         }

@@ -5,7 +5,6 @@ using BRITEREX.BaseControlWF;
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Menu.Manage.Common;
 using BRITEREX.MixCommon;
-using DevExpress.XtraTab;
 using Xunit;
 
 namespace BRITEREX.Menu.Manage.StrategyTag.Tests
@@ -15,10 +14,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
     {
         private static OTCTradingEntryPanel OpenPanel()
         {
-            var tabs = Ui.Find<XtraTabControl>(Ui.ShowView(), "tcMain");
-            tabs.SelectedTabPage = tabs.TabPages[1];
-            Ui.WaitFor(() => tabs.TabPages[1].Controls.Count == 1, "OTC panel");
-            return (OTCTradingEntryPanel)tabs.TabPages[1].Controls[0];
+            return Ui.OpenTab<OTCTradingEntryPanel>(1);
         }
 
         private static List<OTCTradeEntryEntity> Query(OTCTradingEntryPanel panel, int beginDate)

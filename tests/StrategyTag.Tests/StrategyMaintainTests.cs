@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControlWF.GridControls;
-using DevExpress.XtraTab;
 using Xunit;
 
 namespace BRITEREX.Menu.Manage.StrategyTag.Tests
@@ -12,10 +11,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
     {
         private static StrategyMaintianPanel OpenPanel()
         {
-            var tabs = Ui.Find<XtraTabControl>(Ui.ShowView(), "tcMain");
-            tabs.SelectedTabPage = tabs.TabPages[2];
-            Ui.WaitFor(() => tabs.TabPages[2].Controls.Count == 1, "strategy panel");
-            return (StrategyMaintianPanel)tabs.TabPages[2].Controls[0];
+            return Ui.OpenTab<StrategyMaintianPanel>(2);
         }
 
         private static List<StrategyMaintainEntity> Shown(StrategyMaintianPanel panel)

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControlWF.GridControls;
-using DevExpress.XtraTab;
 using Xunit;
 
 namespace BRITEREX.Menu.Manage.StrategyTag.Tests
@@ -13,9 +12,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
     {
         private static StrategyTagPanel OpenPanel()
         {
-            var tabs = Ui.Find<XtraTabControl>(Ui.ShowView(), "tcMain");
-            Ui.WaitFor(() => tabs.TabPages[0].Controls.Count == 1, "strategy tag panel");
-            var panel = (StrategyTagPanel)tabs.TabPages[0].Controls[0];
+            var panel = Ui.OpenTab<StrategyTagPanel>(0);
             Ui.Find<OLabelDateTimePicker>(panel, "lblBeginDate").DateIntegerValue = 20261207;
             return panel;
         }

@@ -154,6 +154,15 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
             }
         }
 
+        /// <summary>Shows the menu, selects tab <paramref name="index"/> as a user would and returns the panel it builds.</summary>
+        public static T OpenTab<T>(int index) where T : Control
+        {
+            var tabs = Find<DevExpress.XtraTab.XtraTabControl>(ShowView(), "tcMain");
+            tabs.SelectedTabPage = tabs.TabPages[index];
+            WaitFor(() => tabs.TabPages[index].Controls.Count == 1, tabs.TabPages[index].Text + " panel");
+            return (T)tabs.TabPages[index].Controls[0];
+        }
+
         /// <summary>Shows the menu in a window as the client platform does.</summary>
         public static StrategyTagView ShowView()
         {
