@@ -62,6 +62,22 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
         }
 
         [Fact]
+        public void AQueryOverTheRowLimitGivesTheServersWarning()
+        {
+            Ui.Run(() =>
+            {
+                var panel = OpenPanel();
+                var seen = new List<string>();
+                Ui.ExpectMessage(seen);
+                Query(panel);
+                Ui.WaitAnswered();
+                Assert.StartsWith("查询结果条数超过了", seen.Single());
+                Assert.True(Ui.Find<Button>(panel, "btnStrategy").Enabled);
+            }, data => data.Replace("</Data>", string.Concat(Enumerable.Range(100, 40000).Select(i =>
+                "<Deal BusinessDate=\"20261208\" RealdealSerialNo=\"" + i + "\" EntrustSerialNo=\"0\" FundId=\"1\" AssetId=\"101\" MarketNo=\"1\" ReportCode=\"600000\" AssetType=\"1\" StockType=\"1\" FutureKindId=\"0\" EntrustDirection=\"1\" OptionCoveredFlag=\"0\" OperatorNo=\"1001\" DealAmount=\"1\" DealPrice=\"10\" DealBalance=\"10\" Linkman=\"\" PrivateFlag=\"0\" StrategyNo=\"0\" />")) + "</Data>"));
+        }
+
+        [Fact]
         public void SelectAllAndReverse()
         {
             Ui.Run(() =>
