@@ -154,7 +154,18 @@ namespace BRITEREX.BaseControlWF
 
     public class OPanel : Panel
     {
-        public PnlBackColorEnum BackColorStyle { get; set; }
+        private PnlBackColorEnum _backColorStyle;
+
+        /// <summary>A skin colour for the panel: this light skin paints every style in the control colour.</summary>
+        public PnlBackColorEnum BackColorStyle
+        {
+            get { return _backColorStyle; }
+            set
+            {
+                _backColorStyle = value;
+                BackColor = SystemColors.Control;
+            }
+        }
     }
 
     public class OLabel : Label
