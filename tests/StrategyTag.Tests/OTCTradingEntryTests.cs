@@ -138,7 +138,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
                 split.CollapseButton.PerformClick();
                 Assert.True(expand.Visible);
                 Assert.True(split.SplitterDistance < 30);
-                ((PictureBox)expand).GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(expand, new object[] { System.EventArgs.Empty });
+                ((OPictureBox)expand).PerformClick();
                 Assert.False(expand.Visible);
                 Assert.True(split.SplitterDistance > 200);
             });

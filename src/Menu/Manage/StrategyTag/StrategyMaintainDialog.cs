@@ -41,8 +41,8 @@ namespace BRITEREX.Menu.Manage.StrategyTag
         {
             InitializeComponent();
             _operateType = operateType;
-            _entity = entity ?? new StrategyMaintainEntity();
-            _strategyMaintainLevelList = strategyMaintainLevelList ?? new List<StrategyMaintainLevelEntity>();
+            _entity = entity;
+            _strategyMaintainLevelList = strategyMaintainLevelList;
             Init();
         }
 
@@ -79,14 +79,14 @@ namespace BRITEREX.Menu.Manage.StrategyTag
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string strategyName = (this.txtStrategyName.Value ?? string.Empty).Trim();
+            string strategyName = this.txtStrategyName.Value.Trim();
             if (strategyName == string.Empty)
             {
                 OMsgBoxUtility.ShowTips(this, "请输入策略名称！");
                 return;
             }
 
-            string strategyType = this.cmbStrategyType.Value ?? string.Empty;
+            string strategyType = this.cmbStrategyType.Value;
             StrategyMaintainLevelEntity level = _strategyMaintainLevelList.Find(p => p.StrategyType.ToString() == strategyType);
             if (level == null)
             {
@@ -101,7 +101,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                 StrategyLevel = _entity.StrategyLevel,
                 StrategyType = level.StrategyType,
                 StrategyTypeName = level.SchemetypeName,
-                Remark = (this.txtRemark.Value ?? string.Empty).Trim()
+                Remark = this.txtRemark.Value.Trim()
             };
             this.DialogResult = DialogResult.OK;
         }
