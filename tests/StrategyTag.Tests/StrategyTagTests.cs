@@ -41,10 +41,12 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
                 var merged = rows.Single(r => r.StockName == "贵州茅台");
                 Assert.Equal(new object[] { "-1", 400.0, 601200.0, 1503.0, "稳健一号" }, new object[] { merged.ParentKey, merged.DealAmount, merged.DealBalance, merged.DealPrice, merged.FundName });
                 Assert.Equal(new[] { 20261210, 20261209, 20261208, 20261207 }, rows.Select(r => r.BusinessDate).Distinct());
+                var future = rows.Single(r => r.EntrustSerialNo == 32);
+                Assert.Equal(new object[] { "-1", 2.0, 2349000.0, 3915.0 }, new object[] { future.ParentKey, future.DealAmount, future.DealBalance, future.DealPrice });
 
                 var detail = Ui.Find<CheckBox>(panel, "ockShow");
                 detail.Checked = true;
-                Assert.Equal(12, Rows(panel).Count);
+                Assert.Equal(13, Rows(panel).Count);
                 Assert.Equal(new[] { 100.0, 200.0, 100.0 }, Rows(panel).Where(r => r.StockName == "贵州茅台").Select(r => r.DealAmount));
                 detail.Checked = false;
                 Assert.Equal(9, Rows(panel).Count);
@@ -58,7 +60,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
                 Assert.Equal(new[] { "22国债01", "平安银行" }, rows.Select(r => r.StockName));
                 Assert.Equal(new[] { 2000.0, 24600.0 }, new[] { rows[1].DealAmount, rows[1].DealBalance });
                 Assert.Equal(new[] { "深圳", "买入", "股票", "张三" }, new[] { rows[1].MarketName, rows[1].EntrustDirectionName, rows[1].StockTypeName, rows[1].OperatorName });
-            });
+            }, data => data.Replace("</Data>", "<Deal BusinessDate=\"20261209\" RealdealSerialNo=\"12\" EntrustSerialNo=\"32\" FundId=\"1\" AssetId=\"102\" MarketNo=\"7\" ReportCode=\"IF2612\" AssetType=\"4\" StockType=\"4\" FutureKindId=\"1\" EntrustDirection=\"2\" OptionCoveredFlag=\"0\" OperatorNo=\"1002\" DealAmount=\"1\" DealPrice=\"3920\" DealBalance=\"1176000\" Linkman=\"\" PrivateFlag=\"0\" StrategyNo=\"0\" /></Data>"));
         }
 
         [Fact]

@@ -10,9 +10,19 @@ namespace BRITEREX.Menu.Manage.StrategyTag
     /// </summary>
     public class BeginPositionPresenter : IBeginPositionPresenter
     {
+        /// <summary>
+        /// 期初持仓维护界面
+        /// </summary>
         private IBeginPositionMaintain _view;
+
+        /// <summary>
+        /// 期初持仓导入Service
+        /// </summary>
         private OTCTradeService _service = new OTCTradeService();
 
+        /// <summary>
+        /// 构造
+        /// </summary>
         public BeginPositionPresenter(IBeginPositionMaintain view)
         {
             _view = view;

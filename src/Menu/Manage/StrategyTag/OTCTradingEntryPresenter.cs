@@ -9,9 +9,19 @@ namespace BRITEREX.Menu.Manage.StrategyTag
     /// </summary>
     public class OTCTradingEntryPresenter : IOTCTradingEntryPresenter
     {
+        /// <summary>
+        /// 场外交易流水录入界面
+        /// </summary>
         private IOTCTradingEntryPanel _panel;
+
+        /// <summary>
+        /// 场外交易流水Service
+        /// </summary>
         private OTCTradeService _service = new OTCTradeService();
 
+        /// <summary>
+        /// 构造
+        /// </summary>
         public OTCTradingEntryPresenter(IOTCTradingEntryPanel panel)
         {
             _panel = panel;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
-using BRITEREX.Menu.Manage.Common;
 
 namespace BRITEREX.Menu.Manage.StrategyTag
 {

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.ThemeWF.Skin;
-using BRITEREX.GlobalContext;
-using BRITEREX.Cache;
-using BRITEREX.Common;
 
 namespace BRITEREX.Menu.Manage.StrategyTag
 {
@@ -23,19 +20,13 @@ namespace BRITEREX.Menu.Manage.StrategyTag
 
         /// <summary>
         /// 构造 同一委托的多笔成交合并为一条汇总记录
-        /// 公共字段取第一笔，成交数量、成交金额求和，成交价格=成交金额/成交数量
+        /// 公共字段取第一笔，成交数量、成交金额求和，成交价格=各笔成交价格按成交数量加权平均
         /// </summary>
         /// <param name="dealList">同一委托的成交</param>
         public StrategyTagEntity(List<StrategyTagEntity> dealList)
         {
             this.ParentKey = "-1";
-            if (dealList == null || dealList.Count == 0)
-            {
-                return;
-            }
-
             StrategyTagEntity first = dealList[0];
-            this.PrimaryKey = first.ParentKey;
             this.BusinessDate = first.BusinessDate;
             this.BusinessDateStr = first.BusinessDateStr;
             this.RealdealSerialNo = 0;
@@ -69,7 +60,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
 
             this.DealAmount = dealList.Sum(p => p.DealAmount);
             this.DealBalance = dealList.Sum(p => p.DealBalance);
-            this.DealPrice = this.DealAmount != 0 ? this.DealBalance / this.DealAmount : 0;
+            this.DealPrice = this.DealAmount != 0 ? dealList.Sum(p => p.DealPrice * p.DealAmount) / this.DealAmount : 0;
         }
 
         /// <summary>
