@@ -171,6 +171,22 @@ namespace BRITEREX.BaseControlWF
     public class OLabel : Label
     {
         public LblForeColorEnum ForeColorStyle { get; set; }
+
+        /// <summary>
+        /// Draws the text even when its line is taller than the label, as the real control does on Windows
+        /// (Mono's Label then draws nothing): lines are placed by TextAlign and cut at the label's edges.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            int align = (int)TextAlign;
+            using (var format = new StringFormat())
+            using (var brush = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+            {
+                format.Alignment = (align & 0x222) != 0 ? StringAlignment.Center : (align & 0x444) != 0 ? StringAlignment.Far : StringAlignment.Near;
+                format.LineAlignment = (align & 0x070) != 0 ? StringAlignment.Center : (align & 0x700) != 0 ? StringAlignment.Far : StringAlignment.Near;
+                e.Graphics.DrawString(Text, Font, brush, ClientRectangle, format);
+            }
+        }
     }
 
     /// <summary>A thin separator line.</summary>

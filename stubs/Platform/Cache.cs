@@ -1,5 +1,6 @@
 // Stand-in for the client platform's client cache (BRITEREX.Cache): funds, assets, stocks, markets, operators
-// and dictionaries, read once from the data file. A miss gives an empty object whose IsNull() is true.
+// and dictionaries, read once from the data file. A miss gives an empty object (funds, assets and dictionary
+// items: IsNull() is true).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +16,6 @@ namespace BRITEREX.Cache
     /// </summary>
     public interface IFundCache
     {
-        int FundId { get; }
         string FundName { get; }
         bool IsNull();
     }
@@ -25,8 +25,6 @@ namespace BRITEREX.Cache
     /// </summary>
     public interface IAssetCache
     {
-        int AssetId { get; }
-        int FundId { get; }
         string AssetName { get; }
         bool IsNull();
     }
@@ -36,7 +34,6 @@ namespace BRITEREX.Cache
     /// </summary>
     public interface IDictionaryCache
     {
-        int DictionaryNo { get; }
         string SubDicNo { get; }
         string SubDicName { get; }
         bool IsNull();
@@ -52,7 +49,6 @@ namespace BRITEREX.Cache
     public class AssetCache : IAssetCache
     {
         public int AssetId { get; set; }
-        public int FundId { get; set; }
         public string AssetName { get; set; } = string.Empty;
         public bool IsNull() { return AssetId == 0; }
     }
@@ -75,9 +71,6 @@ namespace BRITEREX.Cache
         public string StockName { get; set; } = string.Empty;
         public int StockType { get; set; }
         public string IssueCountry { get; set; } = string.Empty;
-        public string TradeCurrencyNo { get; set; } = string.Empty;
-        public int FutureKindId { get; set; }
-        public bool IsNull() { return string.IsNullOrEmpty(ReportCode); }
     }
 
     /// <summary>
@@ -87,7 +80,6 @@ namespace BRITEREX.Cache
     {
         public int MarketNo { get; set; }
         public string MarketName { get; set; } = string.Empty;
-        public bool IsNull() { return MarketNo == 0; }
     }
 
     /// <summary>
@@ -97,7 +89,6 @@ namespace BRITEREX.Cache
     {
         public int OperatorNo { get; set; }
         public string OperatorName { get; set; } = string.Empty;
-        public bool IsNull() { return OperatorNo == 0; }
     }
 
     // The bool of the GetPK overloads: the platform may ask the server on a miss; this cache holds every row
@@ -164,7 +155,6 @@ namespace BRITEREX.Cache
             _assets = data.Elements("Asset").Select(e => new AssetCache
             {
                 AssetId = DataFile.Int(e, "AssetId"),
-                FundId = DataFile.Int(e, "FundId"),
                 AssetName = DataFile.Str(e, "AssetName")
             }).ToList();
             _stocks = data.Elements("Stock").Select(e => new StockCache
@@ -173,9 +163,7 @@ namespace BRITEREX.Cache
                 MarketNo = DataFile.Int(e, "MarketNo"),
                 StockName = DataFile.Str(e, "StockName"),
                 StockType = DataFile.Int(e, "StockType"),
-                IssueCountry = DataFile.Str(e, "IssueCountry"),
-                TradeCurrencyNo = DataFile.Str(e, "TradeCurrencyNo"),
-                FutureKindId = DataFile.Int(e, "FutureKindId")
+                IssueCountry = DataFile.Str(e, "IssueCountry")
             }).ToList();
             _markets = data.Elements("Market").Select(e => new MarketCache
             {

@@ -113,7 +113,7 @@ namespace BRITEREX.Service.OP
         }
     }
 
-    /// <summary>策略维护：1 新增（编号 0 取下一个空号） 2 修改名称、类型、备注 3 删除</summary>
+    /// <summary>策略维护：1 新增（取下一个编号） 2 修改名称、类型、备注 3 删除</summary>
     public class LS策略维护 : LogicService
     {
         public LSOUTPUT_利润表_策略维护 Call(LSINPUT_利润表_策略维护 input)
@@ -124,14 +124,9 @@ namespace BRITEREX.Service.OP
                 switch (input.UpdateType)
                 {
                     case 1:
-                        if (input.StrategyNo != 0 && strategy != null)
-                            return Fail<LSOUTPUT_利润表_策略维护>("策略编号" + input.StrategyNo + "已存在");
-                        if (Tables.StrategyType(input.StrategyType) == null)
-                            return Fail<LSOUTPUT_利润表_策略维护>("策略类型" + input.StrategyType + "不存在");
                         Tables.Strategies.Add(new StrategyRecord
                         {
-                            StrategyNo = input.StrategyNo != 0 ? input.StrategyNo
-                                : Tables.Strategies.Select(s => s.StrategyNo).DefaultIfEmpty(0).Max() + 1,
+                            StrategyNo = Tables.Strategies.Select(s => s.StrategyNo).DefaultIfEmpty(0).Max() + 1,
                             StrategyName = input.StrategyName.Trim(),
                             StrategyLevel = '1',
                             StrategyType = input.StrategyType,
@@ -141,8 +136,6 @@ namespace BRITEREX.Service.OP
                     case 2:
                         if (strategy == null)
                             return Fail<LSOUTPUT_利润表_策略维护>("策略编号" + input.StrategyNo + "不存在");
-                        if (Tables.StrategyType(input.StrategyType) == null)
-                            return Fail<LSOUTPUT_利润表_策略维护>("策略类型" + input.StrategyType + "不存在");
                         strategy.StrategyName = input.StrategyName.Trim();
                         strategy.StrategyType = input.StrategyType;
                         strategy.Remark = input.Remark ?? "";
@@ -152,8 +145,6 @@ namespace BRITEREX.Service.OP
                             return Fail<LSOUTPUT_利润表_策略维护>("策略编号" + input.StrategyNo + "不存在");
                         Tables.Strategies.Remove(strategy);
                         break;
-                    default:
-                        return Fail<LSOUTPUT_利润表_策略维护>("不支持的操作类型" + input.UpdateType);
                 }
                 return new LSOUTPUT_利润表_策略维护();
             }
@@ -361,7 +352,7 @@ namespace BRITEREX.Service.OP
         }
     }
 
-    /// <summary>场外交易流水维护：1 新增（流水号 0 取下一个号，币种取自证券或合约） 3 删除</summary>
+    /// <summary>场外交易流水维护：1 新增（取下一个流水号，币种取自证券或合约） 3 删除</summary>
     public class LS场外交易流水维护 : LogicService
     {
         public LSOUTPUT_利润表_场外交易流水维护 Call(LSINPUT_利润表_场外交易流水维护 input)
@@ -376,9 +367,6 @@ namespace BRITEREX.Service.OP
                     Tables.OtcTrades.Remove(existing);
                     return new LSOUTPUT_利润表_场外交易流水维护();
                 }
-                if (input.UpdateType != 1)
-                    return Fail<LSOUTPUT_利润表_场外交易流水维护>("不支持的操作类型" + input.UpdateType);
-
 
                 string currency;
                 if (input.PrivateFlag == '1')
@@ -399,8 +387,7 @@ namespace BRITEREX.Service.OP
                 Tables.OtcTrades.Add(new OtcTradeRecord
                 {
                     BusinessDate = input.BusinessDate,
-                    RealdealSerialNo = input.RealdealSerialNo != 0 ? input.RealdealSerialNo
-                        : Tables.OtcTrades.Select(o => o.RealdealSerialNo).DefaultIfEmpty(0).Max() + 1,
+                    RealdealSerialNo = Tables.OtcTrades.Select(o => o.RealdealSerialNo).DefaultIfEmpty(0).Max() + 1,
                     FundId = input.FundId,
                     PrivateFlag = input.PrivateFlag == '1' ? '1' : '0',
                     MarketNo = input.MarketNo,
@@ -430,7 +417,6 @@ namespace BRITEREX.Service.OP
                 var batch = new ImportBatchRecord
                 {
                     BatchNo = Tables.ImportBatches.Select(b => b.BatchNo).DefaultIfEmpty(0).Max() + 1,
-                    BusinessDate = input.BusinessDate,
                     AddDate = int.Parse(now.ToString("yyyyMMdd")),
                     AddTime = int.Parse(now.ToString("HHmmss")),
                     OperatorAdd = Tables.OperatorNo,
@@ -524,8 +510,6 @@ namespace BRITEREX.Service.OP
             lock (Tables.Sync)
             {
                 ImportBatchRecord batch = Tables.ImportBatches.Find(b => b.BatchNo == input.BatchNo);
-                if (batch == null)
-                    return Fail<LSOUTPUT_利润表_导入错误日志明细查询>("导入批次" + input.BatchNo + "不存在");
                 var output = new LSOUTPUT_利润表_导入错误日志明细查询();
                 output.Rows.AddRange(batch.FailedRows.Select(f => new oimporterror
                 {

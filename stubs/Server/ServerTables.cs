@@ -49,7 +49,7 @@ namespace BRITEREX.Service.OP
 
     internal class ImportBatchRecord
     {
-        public int BatchNo; public int BusinessDate; public int AddDate; public int AddTime; public int OperatorAdd;
+        public int BatchNo; public int AddDate; public int AddTime; public int OperatorAdd;
         public int ReceiveCount; public int SuccessCount; public double TotalAmount; public double CurrentAmount;
         public List<oimporterror> FailedRows = new List<oimporterror>();
     }
@@ -129,7 +129,7 @@ namespace BRITEREX.Service.OP
             {
                 var batch = new ImportBatchRecord
                 {
-                    BatchNo = I(e, "BatchNo"), BusinessDate = I(e, "BusinessDate"), AddDate = I(e, "AddDate"), AddTime = I(e, "AddTime"),
+                    BatchNo = I(e, "BatchNo"), AddDate = I(e, "AddDate"), AddTime = I(e, "AddTime"),
                     OperatorAdd = I(e, "OperatorAdd"), ReceiveCount = I(e, "ReceiveCount"), SuccessCount = I(e, "SuccessCount"),
                     TotalAmount = D(e, "TotalAmount"), CurrentAmount = D(e, "CurrentAmount")
                 };
