@@ -359,9 +359,9 @@ namespace BRITEREX.Service.OP
         {
             lock (Tables.Sync)
             {
-                OtcTradeRecord existing = Tables.OtcTrades.Find(o => o.BusinessDate == input.BusinessDate && o.RealdealSerialNo == input.RealdealSerialNo);
                 if (input.UpdateType == 3)
                 {
+                    OtcTradeRecord existing = Tables.OtcTrades.Find(o => o.BusinessDate == input.BusinessDate && o.RealdealSerialNo == input.RealdealSerialNo);
                     if (existing == null)
                         return Fail<LSOUTPUT_利润表_场外交易流水维护>("场外交易流水不存在：日期" + input.BusinessDate + "，成交流水号" + input.RealdealSerialNo);
                     Tables.OtcTrades.Remove(existing);

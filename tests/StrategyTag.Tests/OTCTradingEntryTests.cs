@@ -126,18 +126,22 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
             Ui.Run(() =>
             {
                 var panel = OpenPanel();
-                Ui.Find<OLabelComboBox>(panel, "cmbMarket").ItemIndex = 0;
-                Ui.Find<ComboStockHorizontalWithMarket>(panel, "cmbStock").StockCode = "00700";
+                var market = Ui.Find<OLabelComboBox>(panel, "cmbMarket");
+                var stock = Ui.Find<ComboStockHorizontalWithMarket>(panel, "cmbStock");
+                var contract = Ui.Find<ComboForeignStock>(panel, "privateCode");
+                var remark = Ui.Find<OMemoEdit>(panel, "oRemark");
+                market.ItemIndex = 0;
+                stock.StockCode = "00700";
                 Ui.Find<RadioButton>(panel, "rbtPrivate").Checked = true;
-                Ui.Find<OLabelComboBox>(panel, "cmbMarket").ItemIndex = 2;
-                Ui.Find<ComboForeignStock>(panel, "privateCode").StockCode = "HSI2612";
-                Ui.Find<OMemoEdit>(panel, "oRemark").Text = "备注";
+                market.ItemIndex = 2;
+                contract.StockCode = "HSI2612";
+                remark.Text = "备注";
                 Ui.Find<OLabelNumericUpDown>(panel, "numPrice").Value = 12;
-                Assert.Equal(new[] { "00700", "HSI2612" }, new[] { Ui.Find<ComboStockHorizontalWithMarket>(panel, "cmbStock").StockCode, Ui.Find<ComboForeignStock>(panel, "privateCode").StockCode });
+                Assert.Equal(new[] { "00700", "HSI2612" }, new[] { stock.StockCode, contract.StockCode });
                 Ui.Click(panel, "btnReset");
                 Assert.True(Ui.Find<RadioButton>(panel, "rbtPublic").Checked);
                 Assert.Equal(0, Ui.Find<OLabelNumericUpDown>(panel, "numPrice").Value);
-                Assert.Equal(new[] { "", "", "" }, new[] { Ui.Find<ComboStockHorizontalWithMarket>(panel, "cmbStock").StockCode, Ui.Find<ComboForeignStock>(panel, "privateCode").StockCode, Ui.Find<OMemoEdit>(panel, "oRemark").Text });
+                Assert.Equal(new[] { "", "", "" }, new[] { stock.StockCode, contract.StockCode, remark.Text });
 
                 var split = Ui.Find<OSplitContainer>(panel, "oSplitContainer1");
                 var expand = Ui.Find<Control>(panel, "btnExpand");
