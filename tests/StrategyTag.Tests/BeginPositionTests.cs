@@ -93,7 +93,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
         }
 
         [Fact]
-        public void WrongColumnsEmptyRequiredCellsSeveralDatesAndBrokenFilesAreRefusedAndNothingIsImported()
+        public void WrongColumnsEmptyOrTextNumberCellsSeveralDatesAndBrokenFilesAreRefusedAndNothingIsImported()
         {
             Ui.Run(() =>
             {
@@ -109,8 +109,12 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
                 string broken = Path.Combine(Path.GetTempPath(), "StrategyTagTests", Guid.NewGuid().ToString("N") + ".xlsx");
                 File.WriteAllText(broken, "not a workbook");
                 seen.AddRange(Import(panel, broken, DialogResult.OK));
+                var textPrice = Row("1", "101", "上海", "1", "600000", "买入", "1000", "0");
+                textPrice[10] = "abc";
+                seen.AddRange(Import(panel, NewFile(Header, textPrice), DialogResult.OK));
                 Assert.Equal(new[] { "导入数据列字段有误；请确认数据文件是否正确", "第3行的[证券代码]列为空，请检查数据！", "存在多个维护日期，请检查数据！" }, seen.Take(3));
                 Assert.StartsWith("导入数据转换失败，请确认数据文件没有被占用或损坏", seen[3]);
+                Assert.Equal("[abc]格式不正确，请检查数据！", seen[4]);
                 Assert.Equal(before, Log(panel).Count);
                 Assert.False(Ui.Find<OGridControl>(panel, "gcPosition").IsLoadingPanelVisible);
             });

@@ -37,7 +37,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
         }
 
         [Fact]
-        public void PublicAndPrivateCodeTradesAreAddedAndListedWithFundDirectionAndCurrency()
+        public void PublicAndPrivateCodeTradesAreAddedAndListedWithFundDirectionAndCurrencyAndAFailedQueryLeavesThePanelUsable()
         {
             Ui.Run(() =>
             {
@@ -73,6 +73,14 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
                 Assert.Equal(new object[] { "成长二号", "恒生指数 2612", "卖出", "HKD  港元", 103, '1' },
                     new object[] { future.FundName, future.StockName, future.EntrustDirectionName, future.TradeCurrencyDisplay, future.MarketNo, future.PrivateFlag });
                 Assert.Equal(2, Query(panel, 20261210).Count);
+
+                // the server can't be reached: the query's error is shown and the panel is usable again
+                BRITEREX.GlobalContext.GContext.Register<BRITEREX.Service.OP.LSControllerOP>(null);
+                var seen = new List<string>();
+                Ui.ExpectMessage(seen);
+                Query(panel, 20261201);
+                Assert.StartsWith("场外交易流水录入查询出错", seen.Single());
+                Assert.True(Ui.Find<Button>(panel, "btnAdd").Enabled && !Ui.Find<OGridControl>(panel, "gcMain").IsLoadingPanelVisible);
             });
         }
 

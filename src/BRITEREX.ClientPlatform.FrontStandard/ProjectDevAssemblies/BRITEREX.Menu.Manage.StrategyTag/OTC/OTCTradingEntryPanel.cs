@@ -134,6 +134,11 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                 base.BeginInvoke(new Action<Exception>(FailHandle), new object[] { ex });
                 return;
             }
+            gvMain.HideLoadingPanel();
+            btnQuery.Enabled = true;
+            btnDelete.Enabled = true;
+            btnAdd.Enabled = true;
+            btnReset.Enabled = true;
             OMsgBoxUtility.ShowException(this.FindForm(), ex);
         }
 

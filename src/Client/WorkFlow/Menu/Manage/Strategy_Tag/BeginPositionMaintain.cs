@@ -451,7 +451,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                 if (char.TryParse(value.ToString(), out val))
                     return (T)((object)val);
             }
-            return default(T);
+            throw new FormatException(string.Format("[{0}]格式不正确，请检查数据！", value));
         }
 
         #region 回调函数
