@@ -63,7 +63,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                 ds = FormHelper.ImportDataSetFromExcel(_importFilePath, 0);
 
                 int IsProduct = 0; int IsProductId = 0; int IsComb = 0; int IsCombId = 0; int IsMarket = 0; int IsStrategy = 0; int IsStrategyNo = 0; int IsCode = 0; int IsBS = 0;
-                int IsNum = 0; int IsPrice = 0; int IsPrivateFlag = 0; int IsImportDate = 0; int IsDate = 0; int IsInvest = 0; int IsOther = 0; int IsCoyer = 0;
+                int IsNum = 0; int IsPrice = 0; int IsPrivateFlag = 0; int IsImportDate = 0; int IsDate = 0; int IsInvest = 0; int IsOther = 0; int IsCover = 0;
 
                 foreach (DataColumn dc in ds.Tables[0].Columns)
                 {
@@ -98,13 +98,13 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                     else if (dc.ColumnName == columns[14])
                         IsInvest++;
                     else if (dc.ColumnName == columns[15])
-                        IsCoyer++;
+                        IsCover++;
                     else
                         IsOther++;
                 }
 
                 if (IsProduct != 1 || IsProductId != 1 || IsComb != 1 || IsCombId != 1 || IsMarket != 1 || IsStrategy != 1 || IsStrategyNo != 1 || IsCode != 1 || IsBS != 1 || IsNum != 1 || IsPrice != 1
-                    || IsPrivateFlag != 1 || IsImportDate != 1 || IsDate != 1 || IsInvest != 1 || IsCoyer != 1 || IsOther > 0 )
+                    || IsPrivateFlag != 1 || IsImportDate != 1 || IsDate != 1 || IsInvest != 1 || IsCover != 1 || IsOther > 0 )
                 {
                     OMsgBoxUtility.ShowWarning(this.FindForm(), "导入数据列字段有误；请确认数据文件是否正确", true);
                     isImport = false;
@@ -125,50 +125,48 @@ namespace BRITEREX.Menu.Manage.StrategyTag
         /// <returns></returns>
         private List<PositionModelEntity> ExcelFuncValue(DataTable dt)
         {
-            List<PositionModelEntity> lt_frontSyetemInfoSeting;
             DataTable newdt = dt.Copy();
             for (int i = 0; i < dt.Columns.Count; i++)
             {
-                string valuid = string.Empty;
+                string propertyName = string.Empty;
                 switch (dt.Columns[i].ColumnName)
                 {
                     case "产品名称":
-                        valuid = "FundName"; break;
+                        propertyName = "FundName"; break;
                     case "产品ID":
-                        valuid = "FundId"; break;
+                        propertyName = "FundId"; break;
                     case "单元名称":
-                        valuid = "AssetName"; break;
+                        propertyName = "AssetName"; break;
                     case "单元ID":
-                        valuid = "AssetId"; break;
+                        propertyName = "AssetId"; break;
                     case "交易市场":
-                        valuid = "MarketNo"; break;
+                        propertyName = "MarketNo"; break;
                     case "策略名称":
-                        valuid = "StrategyName"; break;
+                        propertyName = "StrategyName"; break;
                     case "策略序号":
-                        valuid = "StrategyNo"; break;
+                        propertyName = "StrategyNo"; break;
                     case "证券代码":
-                        valuid = "ReportCode"; break;
+                        propertyName = "ReportCode"; break;
                     case "买卖方向":
-                        valuid = "EntrustDirect"; break;
+                        propertyName = "EntrustDirect"; break;
                     case "数量/手数":
-                        valuid = "CurrentAmount"; break;
+                        propertyName = "CurrentAmount"; break;
                     case "持仓均价":
-                        valuid = "OpenPositionPrice"; break;
+                        propertyName = "OpenPositionPrice"; break;
                     case "私有代码标志":
-                        valuid = "PrivateFlag"; break;
+                        propertyName = "PrivateFlag"; break;
                     case "维护日期":
-                        valuid = "MaintainDate"; break;
+                        propertyName = "MaintainDate"; break;
                     case "最早开仓日期":
-                        valuid = "OpenHolderDate"; break;
+                        propertyName = "OpenHolderDate"; break;
                     case "投资类型（投机\\套保\\套利）":
-                        valuid = "InvestType"; break;
+                        propertyName = "InvestType"; break;
                     default:
-                        valuid = "ERROR"; break;
+                        propertyName = "ERROR"; break;
                 }
-                newdt.Columns[i].ColumnName = valuid;
+                newdt.Columns[i].ColumnName = propertyName;
             }
-            lt_frontSyetemInfoSeting = FormHelper.ConvertFromDataTable<PositionModelEntity>(newdt);
-            return lt_frontSyetemInfoSeting;
+            return FormHelper.ConvertFromDataTable<PositionModelEntity>(newdt);
         }
         #endregion
 
@@ -207,9 +205,8 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                             OMsgBoxUtility.ShowTips(this.FindForm(), "没有选择导入文件", true);
                             return;
                         }
-                        DataSet ds = new DataSet();
                         string[] columns = { "产品ID", "产品名称", "单元ID", "单元名称", "交易市场", "策略名称", "策略序号", "证券代码", "买卖方向", "数量/手数", "持仓均价", "私有代码标志", "维护日期", "最早开仓日期", "投资类型（投机/套保/套利）" ,"备兑标志"};
-                        ds = judgeImportFileColumn(columns);
+                        DataSet ds = judgeImportFileColumn(columns);
                         if (ds == null)
                         {
                             return;
@@ -356,8 +353,8 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                                 {
                                     model.InvestType = '1';
                                 }
-                                string isCoyer = ParseValueType<string>(row["备兑标志"]).Trim();
-                                model.OptionCoveredFlag = isCoyer == "1" ? '1' : '0';
+                                string isCover = ParseValueType<string>(row["备兑标志"]).Trim();
+                                model.OptionCoveredFlag = isCover == "1" ? '1' : '0';
 
                                 businessDates.Add(model.BusinessDate);
 
@@ -421,17 +418,17 @@ namespace BRITEREX.Menu.Manage.StrategyTag
             {
                 int val;
                 if (int.TryParse(value.ToString(), out val))
-                    return (T)((object)val);
+                    return (T)(object)val;
             }
             else if (type.Name == "Double")
             {
                 double val;
                 if (double.TryParse(value.ToString(), out val))
-                    return (T)((object)(val));
+                    return (T)(object)val;
             }
             else if (type.Name == "String")
             {
-                return (T)((object)value.ToString());
+                return (T)(object)value.ToString();
             }
             else if (type.Name == "DateTime")
             {
@@ -441,7 +438,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                 {
                     if (System.DateTime.TryParseExact(value.ToString(), item, null, System.Globalization.DateTimeStyles.None, out val))
                     {
-                        return (T)((object)(val));
+                        return (T)(object)val;
                     }
                 }
             }
@@ -449,7 +446,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
             {
                 char val;
                 if (char.TryParse(value.ToString(), out val))
-                    return (T)((object)val);
+                    return (T)(object)val;
             }
             throw new FormatException(string.Format("[{0}]格式不正确，请检查数据！", value));
         }

@@ -182,12 +182,11 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                 if (output.ErrorNo != 0)
                     throw new OException("期初持仓导入出错", output.ErrorInfo);
 
-                ImportResult reslult = new ImportResult()
+                return new ImportResult()
                 {
                     ReceiveCount = output.ReceiveCount,
                     SuccessCount = output.SuccessCount
                 };
-                return reslult;
             }
             catch (Exception ex)
             {

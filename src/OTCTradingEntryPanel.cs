@@ -21,7 +21,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
         private OTCTradeService _dataService;
         DateTime BizDate = ConvertHelper.IntToDate(GContext.Get<IAppSession>().BizDate.ShBizDate);
         OTCTradeQueryEntity _queryInfo = new OTCTradeQueryEntity();
-        List<BRITEREX.Menu.Manage.Common.OutFutureMarketEntity> _outFutureMarketEntityList;
+        List<OutFutureMarketEntity> _outFutureMarketEntityList;
         List<CompanyFundEntity> _companyFundEntityList;
         public OTCTradingEntryPanel()
         {
@@ -103,12 +103,10 @@ namespace BRITEREX.Menu.Manage.StrategyTag
             this.lblDate.Value = BizDate;
             this.lblDate.MaxDate = BizDate;
 
-            int qsDate;
-            List<string> DirectionKeyName = new List<string>() { "买入","卖出"};
             cmbEntrustDirection.RefreshData();
             //市场
             cmbMarket.ItemIndex = 0;
-            qsDate = GContext.Get<IAppSession>().BizDate.SqBizDate;
+            int qsDate = GContext.Get<IAppSession>().BizDate.SqBizDate;
             this.lblBeginDate.Today = qsDate.IntToDate(0);
             this.lblBeginDate.MaxDate = this.lblBeginDate.Today;
             this.lblEndDate.Today = this.lblBeginDate.Today;
@@ -125,13 +123,13 @@ namespace BRITEREX.Menu.Manage.StrategyTag
 
         public void FailHandle(Exception ex)
         {
-            if (base.IsDisposed)
+            if (this.IsDisposed)
             {
                 return;
             }
-            if (base.InvokeRequired)
+            if (this.InvokeRequired)
             {
-                base.BeginInvoke(new Action<Exception>(FailHandle), new object[] { ex });
+                this.BeginInvoke(new Action<Exception>(FailHandle), ex);
                 return;
             }
             gvMain.HideLoadingPanel();
@@ -144,13 +142,13 @@ namespace BRITEREX.Menu.Manage.StrategyTag
 
         public void QueryOTCTradeComplete(List<OTCTradeEntryEntity> list)
         {
-            if (base.IsDisposed)
+            if (this.IsDisposed)
             {
                 return;
             }
-            if (base.InvokeRequired)
+            if (this.InvokeRequired)
             {
-                base.BeginInvoke(new Action<List<OTCTradeEntryEntity>>(QueryOTCTradeComplete), new object[] { list });
+                this.BeginInvoke(new Action<List<OTCTradeEntryEntity>>(QueryOTCTradeComplete), list);
                 return;
             }
             foreach (OTCTradeEntryEntity entity in list)
@@ -182,8 +180,8 @@ namespace BRITEREX.Menu.Manage.StrategyTag
             this.cmbStock.SelectedStockCache = new StockCache();
             this.rbtPublic.Checked = true;
             this.cmbEntrustDirection.Text = string.Empty;
-            this.numPrice.Value = new decimal(0);
-            this.numAmount.Value = new decimal(0);
+            this.numPrice.Value = 0;
+            this.numAmount.Value = 0;
             this.privateCode.MarketLimit = cmbMarket.Value == "" ? string.Empty : cmbMarket.Value;
             this.privateCode.ClearStockCode();
             this.oRemark.Text = string.Empty;

@@ -149,7 +149,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
         private void Init()
         {
             //开始结束时间
-            var sqbizDate = GlobalContext.GContext.Get<IAppSession>().BizDate.SqBizDate;
+            var sqbizDate = GContext.Get<IAppSession>().BizDate.SqBizDate;
             this.lblBeginDate.Today = sqbizDate.IntToDate();
             this.lblBeginDate.MaxDate = this.lblBeginDate.Today;
             this.lblEndDate.Today = this.lblBeginDate.Today;
@@ -181,7 +181,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                     {
                         if (ex.InnerException.InnerException.Message.Contains("查询结果条数超过了"))
                         {
-                            OMsgBoxUtility.ShowWarning(FindForm(), ex.InnerException.InnerException.Message.ToString());
+                            OMsgBoxUtility.ShowWarning(FindForm(), ex.InnerException.InnerException.Message);
                         }
                         else
                         {
@@ -254,7 +254,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                     {
                         if (item.MarketNo == SpecialMarketNo.MARKETNO_GH.ToInt())
                         {
-                            item.MarketName = Ultility.GetOutMarketName(issueCountry, int.Parse(item.MarketNo.ToString()));
+                            item.MarketName = Ultility.GetOutMarketName(issueCountry, item.MarketNo);
                         }
                         else
                         {
@@ -297,8 +297,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                     }
 
                     // 复制item
-                    var copyModel = item.ShallowCopy();
-                    _detailLists.Add(copyModel);
+                    _detailLists.Add(item.ShallowCopy());
 
 
                 }
@@ -314,7 +313,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                         if (item.ParentKey == "-1")
                         {
                             var key = item.PrimaryKey;
-                            List<StrategyTagEntity> currentItem = showInfoList.FindAll(p => p.ParentKey == key).ToList();
+                            List<StrategyTagEntity> currentItem = showInfoList.FindAll(p => p.ParentKey == key);
                             if (currentItem != null)
                             {
                                 childList.AddRange(currentItem);
@@ -437,7 +436,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                 {
                     var key = item.PrimaryKey;
 
-                    List<StrategyTagEntity> currentItem = _childrenLists.FindAll(p => p.ParentKey == key).ToList();
+                    List<StrategyTagEntity> currentItem = _childrenLists.FindAll(p => p.ParentKey == key);
                     if (currentItem != null)
                     {
                         selectTagEntity.AddRange(currentItem);
@@ -616,8 +615,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
             var showInfoList = new List<StrategyTagEntity>();
             foreach (var item in _detailLists)
             {
-                var hsEntity = item.ShallowCopy();
-                showInfoList.Add(hsEntity);
+                showInfoList.Add(item.ShallowCopy());
             }
             {
 
@@ -633,7 +631,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                         if (item.ParentKey == "-1")
                         {
                             var key = item.PrimaryKey;
-                            List<StrategyTagEntity> currentItem = showInfoList.FindAll(p => p.ParentKey == key).ToList();
+                            List<StrategyTagEntity> currentItem = showInfoList.FindAll(p => p.ParentKey == key);
                             if (currentItem != null)
                             {
                                 childList.AddRange(currentItem);
