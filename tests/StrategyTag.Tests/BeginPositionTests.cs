@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BRITEREX.Menu.Manage.StrategyTag.Tests
 {
-    /// <summary>Jobs 11-14: 期初持仓维护 import log, template, Excel import, failed rows.</summary>
+    /// <summary>期初持仓维护 import log, template, Excel import, failed rows.</summary>
     public class BeginPositionTests
     {
         private static readonly string[] Header = { "产品ID", "产品名称", "单元ID", "单元名称", "交易市场", "策略名称", "策略序号", "证券代码", "买卖方向", "数量/手数", "持仓均价", "私有代码标志", "维护日期", "最早开仓日期", "投资类型（投机/套保/套利）", "备兑标志" };

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BRITEREX.Menu.Manage.StrategyTag.Tests
 {
-    /// <summary>Jobs 7-9: 场外交易流水录入 query, add (public and private code), delete, reset, collapse.</summary>
+    /// <summary>场外交易流水录入 query, add (public and private code), delete, reset, collapse.</summary>
     public class OTCTradingEntryTests
     {
         private static OTCTradingEntryPanel OpenPanel()

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BRITEREX.Menu.Manage.StrategyTag.Tests
 {
-    /// <summary>Job 10: 策略维护 list, add, modify, delete; system strategies refused.</summary>
+    /// <summary>策略维护 list, add, modify, delete; system strategies refused.</summary>
     public class StrategyMaintainTests
     {
         private static StrategyMaintianPanel OpenPanel()

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace BRITEREX.Menu.Manage.StrategyTag.Tests
 {
-    /// <summary>Jobs 2-6: 标记策略 query, 显示成交明细, 全选/反选, field choice, 策略匹配.</summary>
+    /// <summary>标记策略 query, 显示成交明细, 全选/反选, field choice, 策略匹配.</summary>
     public class StrategyTagTests
     {
         private static StrategyTagPanel OpenPanel()

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BRITEREX.Menu.Manage.StrategyTag.Tests
 {
-    /// <summary>Job 1: the menu shows its tabs by menu right; selecting a tab builds its panel.</summary>
+    /// <summary>The menu shows its tabs by menu right; selecting a tab builds its panel.</summary>
     public class ViewTests
     {
         [Fact]
