@@ -62,19 +62,19 @@ namespace BRITEREX.Menu.Manage.StrategyTag
             {
                 ds = FormHelper.ImportDataSetFromExcel(_importFilePath, 0);
 
-                int IsProduct = 0; int IsProductId = 0; int IsComb = 0; int IsCombId = 0; int IsMarket = 0; int IsStrategy = 0; int IsStrategyNo = 0; int IsCode = 0; int IsBS = 0;
+                int IsProductId = 0; int IsProduct = 0; int IsCombId = 0; int IsComb = 0; int IsMarket = 0; int IsStrategy = 0; int IsStrategyNo = 0; int IsCode = 0; int IsBS = 0;
                 int IsNum = 0; int IsPrice = 0; int IsPrivateFlag = 0; int IsImportDate = 0; int IsDate = 0; int IsInvest = 0; int IsOther = 0; int IsCover = 0;
 
                 foreach (DataColumn dc in ds.Tables[0].Columns)
                 {
                     if (dc.ColumnName == columns[0])
-                        IsProduct++;
-                    else if (dc.ColumnName == columns[1])
                         IsProductId++;
+                    else if (dc.ColumnName == columns[1])
+                        IsProduct++;
                     else if (dc.ColumnName == columns[2])
-                        IsComb++;
-                    else if (dc.ColumnName == columns[3])
                         IsCombId++;
+                    else if (dc.ColumnName == columns[3])
+                        IsComb++;
                     else if (dc.ColumnName == columns[4])
                         IsMarket++;
                     else if (dc.ColumnName == columns[5])
@@ -103,7 +103,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                         IsOther++;
                 }
 
-                if (IsProduct != 1 || IsProductId != 1 || IsComb != 1 || IsCombId != 1 || IsMarket != 1 || IsStrategy != 1 || IsStrategyNo != 1 || IsCode != 1 || IsBS != 1 || IsNum != 1 || IsPrice != 1
+                if (IsProductId != 1 || IsProduct != 1 || IsCombId != 1 || IsComb != 1 || IsMarket != 1 || IsStrategy != 1 || IsStrategyNo != 1 || IsCode != 1 || IsBS != 1 || IsNum != 1 || IsPrice != 1
                     || IsPrivateFlag != 1 || IsImportDate != 1 || IsDate != 1 || IsInvest != 1 || IsCover != 1 || IsOther > 0 )
                 {
                     OMsgBoxUtility.ShowWarning(this.FindForm(), "导入数据列字段有误；请确认数据文件是否正确", true);
