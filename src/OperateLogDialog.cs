@@ -29,6 +29,11 @@ namespace BRITEREX.Menu.Manage.StrategyTag
             gc.DataSource = _logList;
             _batchNo = batchNo;
             _strategyInfoLists = _service.StrategyMaintianQuery();
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             Query();
         }
 
@@ -44,16 +49,18 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                     try
                     {
                         List<ImportDetailInfoEntity> results = _service.ImportDatailQry(_batchNo);
-                        _logList.Clear();
-                        _logList.AddRange(results);
-                        setListsValues(_logList);
+                        setListsValues(results);
+                        if (!IsDisposed)
                         BeginInvoke(new Action(() =>
                         {
+                            _logList.Clear();
+                            _logList.AddRange(results);
                             gc.RefreshDataSource();
                         }));
                     }
                     catch (Exception e)
                     {
+                        if (!IsDisposed)
                         BeginInvoke(new Action(() =>
                         {
                             OMsgBoxUtility.ShowException(FindForm(), e, true);
@@ -61,6 +68,7 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                     }
                     finally
                     {
+                        if (!IsDisposed)
                         BeginInvoke(new Action(() =>
                         {
                             gv.HideLoadingPanel();

@@ -60,9 +60,9 @@ namespace BRITEREX.Menu.Manage.StrategyTag
                     }
 
                     OMsgBoxUtility.ShowTips(this.FindForm(), "下载模板成功", true);
+                    DialogResult = DialogResult.OK;
                 }
             }
-            DialogResult = DialogResult.OK;
         }
 
         /// <summary>

@@ -174,6 +174,9 @@ namespace BRITEREX.Menu.Manage.StrategyTag
             {
                 LSOUTPUT_利润表_产品单元查询 output = GContext.Get<LSControllerOP>().LS_利润表_产品单元查询.Call();
 
+                if (output.ErrorNo != 0)
+                    throw new OException("产品单元查询出错", output.ErrorInfo);
+
                 return output.Rows.Select(p => new CompanyFundEntity
                 {
                     FundId = p.FundId,

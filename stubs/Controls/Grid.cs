@@ -144,16 +144,6 @@ namespace DevExpress.XtraGrid
         {
             if (show)
             {
-                // A real overlay needs the grid's window, and that its parents' (up to the form): create them.
-                var chain = new List<Control>();
-                for (Control control = this; control != null; control = control.Parent) chain.Insert(0, control);
-                foreach (var control in chain)
-                {
-                    if (!control.IsHandleCreated)
-                    {
-                        var handle = control.Handle;
-                    }
-                }
                 _loadingMark.Location = new Point(Math.Max(0, (Width - _loadingMark.Width) / 2), Math.Max(0, (Height - _loadingMark.Height) / 2));
                 _loadingMark.BringToFront();
             }

@@ -76,9 +76,9 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
                 List<ImportDetailInfoEntity> failed = null;
                 Ui.Expect(dialog =>
                 {
-                    var rows = (List<ImportDetailInfoEntity>)Ui.Find<OGridControl>(dialog, "gc").DataSource;
-                    Ui.WaitFor(() => rows.Count > 0, "failed rows");
-                    failed = rows.ToList();
+                    var shown = Ui.Find<OGridControl>(dialog, "gc");
+                    Ui.WaitFor(() => shown.InnerGrid.Rows.Count > 0 && !shown.IsLoadingPanelVisible, "failed rows shown");
+                    failed = shown.InnerGrid.Rows.Cast<DataGridViewRow>().Select(r => (ImportDetailInfoEntity)r.DataBoundItem).ToList();
                     dialog.Close();
                 });
                 grid.PerformCellClick(failColumn, 0);
@@ -137,14 +137,20 @@ namespace BRITEREX.Menu.Manage.StrategyTag.Tests
         }
 
         [Fact]
-        public void TheDownloadedTemplateImportsAsEmpty()
+        public void ACancelledSaveKeepsTheTemplateDialogOpenAndTheSavedTemplateImportsAsEmpty()
         {
             Ui.Run(() =>
             {
                 var panel = OpenPanel();
                 string file = Path.Combine(Path.GetTempPath(), "StrategyTagTests", Guid.NewGuid().ToString("N") + ".xlsx");
                 var seen = new List<string>();
-                Ui.Expect(dialog => Ui.Click(dialog, "btnInBound"));
+                Ui.Expect(dialog =>
+                {
+                    Ui.Click(dialog, "btnInBound");
+                    Assert.Equal(DialogResult.None, dialog.DialogResult);
+                    Ui.Click(dialog, "btnInBound");
+                });
+                Ui.Expect(cancel => cancel.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());
                 Ui.Expect(save =>
                 {
                     var name = save.Controls.OfType<ComboBox>().Single(c => c.Text == "YYYYMMDD_期初持仓维护模板.xlsx");
